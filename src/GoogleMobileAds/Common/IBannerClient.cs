@@ -1,0 +1,25 @@
+using System;
+using GoogleMobileAds.Api;
+
+namespace GoogleMobileAds.Common {
+	internal interface IBannerClient {
+		event EventHandler<EventArgs> OnAdLoaded;
+		event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
+		event EventHandler<EventArgs> OnAdOpening;
+		event EventHandler<EventArgs> OnAdClosed;
+		event EventHandler<EventArgs> OnAdLeavingApplication;
+
+		/// <summary>
+		/// Sets unit, size and position. Load, show, hide and destroy then act on this view.
+		/// </summary>
+		void CreateBannerView(string adUnitId, AdSize adSize, AdPosition position);
+
+		void LoadAd(AdRequest request);
+
+		void ShowBannerView();
+
+		void HideBannerView();
+
+		void DestroyBannerView();
+	}
+}

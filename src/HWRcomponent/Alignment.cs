@@ -1,0 +1,14 @@
+namespace HWRcomponent {
+	/// <summary>
+	/// None at 0 is what an unset field holds.
+	/// </summary>
+	public enum Alignment {
+		None = 0,
+		LeftTop = 1,
+		RightTop = 2,
+		LeftBot = 3,
+		RightBot = 4,
+		MiddleTop = 5,
+		MiddleBot = 6
+	}
+}
