@@ -7,9 +7,13 @@ public static int counterObject = 0;
 
 	// Use this for initialization
 	void Start () {
-		// Counted once at start. Nothing here refreshes the value later.
 		counterObject = GameObject.FindGameObjectsWithTag ("BaseObject").Length;
 	}
 	
+	// Counted again every frame, so the count falls as bases are destroyed.
+	void Update () {
+		baseObjects = GameObject.FindGameObjectsWithTag ("BaseObject");
+		counterObject = baseObjects.Length;
+	}
 
 }

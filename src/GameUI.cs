@@ -231,8 +231,7 @@ public class GameUI : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// Shows game over after one second. The game-over label reads the saved score before this
-	/// game's score is added.
+	/// Shows game over after one second, with the saved earnings and this game's score added once.
 	/// </summary>
 	IEnumerator waitForGameOver() {
 		yield return new WaitForSeconds(1.0f);
@@ -253,11 +252,10 @@ public class GameUI : MonoBehaviour {
 		lbl_gameOverEaring.GetComponent<UnityEatUI.Text>().text = "eArning :"+PlayerPrefs.GetInt("Score");
 		if(callOnce ==false){
 			callOnce=true;
-			// Adds this game's score to the saved total; only the mission-complete label shows the
-			// new value.
+			// Adds this game's score to the saved total and shows the new value.
 			PlayerPrefs.SetInt("Score",PlayerPrefs.GetInt("Score")+game.Score);
 			
-			lbl_missionCompleteEaring.GetComponent<UnityEatUI.Text>().text = "eArning :"+PlayerPrefs.GetInt("Score");
+			lbl_gameOverEaring.GetComponent<UnityEatUI.Text>().text = "eArning :"+PlayerPrefs.GetInt("Score");
 			yield return new WaitForSeconds(0.5f);
 		}
 	}

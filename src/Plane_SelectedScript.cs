@@ -9,6 +9,14 @@ public class Plane_SelectedScript : MonoBehaviour {
 		Plane_Selected ();
 	}
 	/// <summary>
+	/// A plane button: saves the tapped plane, 1 to 3, and shows it.
+	/// </summary>
+	public void Select_Plane(int plane)
+	{
+		PlayerPrefs.SetInt ("Plane_Selected", plane);
+		Plane_Selected ();
+	}
+	/// <summary>
 	/// Shows only the plane and camera for the saved choice. Values 1 to 3 map to slots 0 to 2, so
 	/// both arrays need three entries.
 	/// </summary>

@@ -25,7 +25,7 @@ public class TurretMover : MonoBehaviour {
 	void Update () 
 	{
 
-		if (game.Mode != 1 || game.Mode != 2)
+		if (game.Mode != 1 && game.Mode != 2)
 		{
 			if (target)
 			{

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Flies an enemy plane; Plane_AI requires it.
+/// </summary>
+public class AIController : MonoBehaviour {
+}
