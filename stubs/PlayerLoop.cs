@@ -109,7 +109,7 @@ namespace UnityEngine {
 		/// </summary>
 		internal static void Call(Behaviour b, string method, params object[] args) {
 			var m = b.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (m != null) Safe(() => m.Invoke(b, args) == null);
+			if (m != null) Safe(() => { m.Invoke(b, args); return true; });
 		}
 
 		static bool Safe(Func<bool> call) {
