@@ -129,12 +129,15 @@ namespace UnityEngine {
 		public Quaternion rotation = Quaternion.identity;
 		public Transform parent;
 
+		/// <summary>
+		/// Turns about the world's axes.
+		/// </summary>
 		public void Rotate(Vector3 eulers, Space relativeTo) {
-			rotation = relativeTo == Space.World ? Quaternion.Euler(eulers) * rotation : rotation * Quaternion.Euler(eulers);
+			rotation = Quaternion.Euler(eulers) * rotation;
 		}
 	}
 
-	public enum Space { World, Self }
+	public enum Space { World }
 	public enum KeyCode { Escape, Space }
 	public enum AndroidActivityIndicatorStyle { InversedLarge }
 

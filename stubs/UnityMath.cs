@@ -3,9 +3,7 @@ using System;
 using System.Globalization;
 
 namespace UnityEngine {
-	public struct Vector2 {
-		public float x, y;
-	}
+	public struct Vector2 { }
 
 	public struct Vector3 {
 		public float x, y, z;
