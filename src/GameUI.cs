@@ -87,6 +87,8 @@ public class GameUI : MonoBehaviour {
 		
 		switch(Mode) {
 		case 0:
+			// Back in play after a pause, so the end screens add this game's score again.
+			callOnce = false;
 			
 			if(Input.GetKeyDown(KeyCode.Escape)){
 				Mode =2;
@@ -109,7 +111,9 @@ public class GameUI : MonoBehaviour {
 				// The player may not exist yet or may have been replaced, so it is looked up again
 				// each call until found.
 				play = (PlayerController)FindObjectOfType(typeof(PlayerController));
-				weapon = play.GetComponent<WeaponController>();
+				if(play){
+					weapon = play.GetComponent<WeaponController>();
+				}
 			}
 			break;
 		case 1:
@@ -122,8 +126,7 @@ public class GameUI : MonoBehaviour {
 				play.Active = false;
 			}
 			Time.timeScale = 0;		
-			// Setting callOnce on pause means a later game over or mission complete will not add
-			// this game's score.
+			// Pause sets callOnce; play clears it again, so an end screen still adds the score once.
 			if(callOnce == false){
 				callOnce = true;		
 			}
@@ -159,9 +162,11 @@ public class GameUI : MonoBehaviour {
 					// A negative base count is clamped to 0 without being shown.
 					Envoriment_Enable.counterObject=0;
 				}
-				lbl_playerArmor.GetComponent<UnityEatUI.Text>().text = "ARMOR " + play.GetComponent<DamageManager>().HP;	
-				lbl_noOfBullets.GetComponent<UnityEatUI.Text>().text = str_bullets;
-				play.GetComponent<RadarSystem>().enabled = true;
+				if(play){
+					lbl_playerArmor.GetComponent<UnityEatUI.Text>().text = "ARMOR " + play.GetComponent<DamageManager>().HP;	
+					lbl_noOfBullets.GetComponent<UnityEatUI.Text>().text = str_bullets;
+					play.GetComponent<RadarSystem>().enabled = true;
+				}
 				
 				if(Boundaries_Script.outOfBoundary){
 					lbl_outofBoundary.SetActive(true);
@@ -187,7 +192,9 @@ public class GameUI : MonoBehaviour {
 			missionComplete.SetActive(false);
 			Paused.SetActive(true);
 			gamePlay.SetActive(false);
-			play.GetComponent<RadarSystem>().enabled = false;
+			if(play){
+				play.GetComponent<RadarSystem>().enabled = false;
+			}
 			break;
 		case 3:
 			Debug.Log("MissionComplete");

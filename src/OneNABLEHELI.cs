@@ -19,6 +19,7 @@ public class OneNABLEHELI : MonoBehaviour {
 	void OnDisable()                 //Once you disable the object
 	{
 		hum=true;
+		Plane.SetActive(false);
 	}
 
 

@@ -59,6 +59,8 @@ public class LevelTests : GameTest {
 		Assert.True(!On("Paused") && On("GamePlay"));
 		Assert.Equal(1, Time.timeScale);
 		Assert.True(Get<PlayerController>("Player3").Active);
+		Play("hit Base1 100", "hit Base2 100", "wait 2");
+		Assert.Equal(600 + 500, PlayerPrefs.GetInt("Score"));
 		Play("click GamePlayUIButtonManager Home");
 		Assert.Equal("Mainmenu", PlayerLoop.scene);
 	}
