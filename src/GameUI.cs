@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using UnityEatUI = UnityEngine.UI;
+using UnityEngine.UI;
 
 /// <summary>
 /// Drives the in-game HUD and the end screens from Mode: 0 is play, 1 game over, 2 pause, 3 mission
@@ -152,19 +152,19 @@ public class GameUI : MonoBehaviour {
 				gamePlay.SetActive(true);
 				
 				
-				image_weapon.GetComponent<UnityEatUI.Image>().sprite = weapon_Icons[weapon.CurrentWeapon];			
-				lbl_kills.GetComponent<UnityEatUI.Text>().text = "enemies : " + game.Killed.ToString();
-				lbl_score.GetComponent<UnityEatUI.Text>().text = "Score :" + game.Score.ToString();
+				image_weapon.GetComponent<Image>().sprite = weapon_Icons[weapon.CurrentWeapon];			
+				lbl_kills.GetComponent<Text>().text = "enemies : " + game.Killed.ToString();
+				lbl_score.GetComponent<Text>().text = "Score :" + game.Score.ToString();
 				if(Envoriment_Enable.counterObject >=0){
 					
-					lbl_base.GetComponent<UnityEatUI.Text>().text = "BAse :" + Envoriment_Enable.counterObject;
+					lbl_base.GetComponent<Text>().text = "BAse :" + Envoriment_Enable.counterObject;
 				}else{
 					// A negative base count is clamped to 0 without being shown.
 					Envoriment_Enable.counterObject=0;
 				}
 				if(play){
-					lbl_playerArmor.GetComponent<UnityEatUI.Text>().text = "ARMOR " + play.GetComponent<DamageManager>().HP;	
-					lbl_noOfBullets.GetComponent<UnityEatUI.Text>().text = str_bullets;
+					lbl_playerArmor.GetComponent<Text>().text = "ARMOR " + play.GetComponent<DamageManager>().HP;	
+					lbl_noOfBullets.GetComponent<Text>().text = str_bullets;
 					play.GetComponent<RadarSystem>().enabled = true;
 				}
 				
@@ -256,13 +256,13 @@ public class GameUI : MonoBehaviour {
 		if(play){
 			play.GetComponent<RadarSystem>().enabled = false;
 		}
-		lbl_gameOverEaring.GetComponent<UnityEatUI.Text>().text = "eArning :"+PlayerPrefs.GetInt("Score");
+		lbl_gameOverEaring.GetComponent<Text>().text = "eArning :"+PlayerPrefs.GetInt("Score");
 		if(callOnce ==false){
 			callOnce=true;
 			// Adds this game's score to the saved total and shows the new value.
 			PlayerPrefs.SetInt("Score",PlayerPrefs.GetInt("Score")+game.Score);
 			
-			lbl_gameOverEaring.GetComponent<UnityEatUI.Text>().text = "eArning :"+PlayerPrefs.GetInt("Score");
+			lbl_gameOverEaring.GetComponent<Text>().text = "eArning :"+PlayerPrefs.GetInt("Score");
 			yield return new WaitForSeconds(0.5f);
 		}
 	}
@@ -309,7 +309,7 @@ public class GameUI : MonoBehaviour {
 			}else if(PlayerPrefs.GetInt("SelectLevel") == 7){
 				PlayerPrefs.SetInt("Score",PlayerPrefs.GetInt("Score")+4000);
 			}
-			lbl_missionCompleteEaring.GetComponent<UnityEatUI.Text>().text = "eArning :"+PlayerPrefs.GetInt("Score");
+			lbl_missionCompleteEaring.GetComponent<Text>().text = "eArning :"+PlayerPrefs.GetInt("Score");
 			yield return new WaitForSeconds(0.2f);
 		}
 		Time.timeScale = 0;

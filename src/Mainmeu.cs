@@ -1,5 +1,5 @@
 using UnityEngine;
-using UnityEatUI = UnityEngine.UI;
+using UnityEngine.UI;
 
 /// <summary>
 /// Main menu: switches between the menu, settings and control panels and stores the chosen control
@@ -10,8 +10,8 @@ public class Mainmeu : MonoBehaviour {
 	public GameObject menuObject;
 	public GameObject settingObject;
 	public GameObject selectedControlsObject;
-	public UnityEatUI.Slider resetTiltSlider;
-	public UnityEatUI.Slider resetTouchSlider;
+	public Slider resetTiltSlider;
+	public Slider resetTouchSlider;
 	public GameObject lbl_earning;
 	
 	/// <summary>
@@ -44,7 +44,7 @@ public class Mainmeu : MonoBehaviour {
 			Debug.Log("tiltController");
 		}
 		Debug.Log("touchController :"+touchController+"  tiltController"+tiltController);
-		lbl_earning.GetComponent<UnityEatUI.Text>().text = "CAsh :"+PlayerPrefs.GetInt("Score");
+		lbl_earning.GetComponent<Text>().text = "CAsh :"+PlayerPrefs.GetInt("Score");
 	}
 	
 	public void Play(){
