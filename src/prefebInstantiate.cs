@@ -8,8 +8,7 @@ public class prefebInstantiate : MonoBehaviour {
 	void Start () 
 	{
 		 // One copy spawns immediately, then another every 12 seconds at this object's position.
-		 GameObject ab;	                                                                   
-		 ab = Instantiate(prefeb, transform.position, Quaternion.identity) as GameObject ; 
+		 Instantiate(prefeb, transform.position, Quaternion.identity);
 
 		 Invoke("Spawn", 12f);                                                             
 	}                                                                                  
@@ -20,7 +19,6 @@ public class prefebInstantiate : MonoBehaviour {
 		// Rescheduling here keeps the 12-second repeat going after each spawn.
 		Invoke ("Spawn", 12f);      
 
-		GameObject temp;	                                                               
-		temp = Instantiate(prefeb, transform.position, Quaternion.identity) as GameObject ;
+		Instantiate(prefeb, transform.position, Quaternion.identity);
 	}
 }
