@@ -7,18 +7,18 @@ public class OneNABLEHELI : MonoBehaviour {
 	/// <summary>
 	/// Tracks whether this component is disabled. Plane is shown while it is enabled.
 	/// </summary>
-	private bool hum=false;
+	private bool isDisabled=false;
 
 	void OnEnable()                 //COme back enable
 	{
-		hum=false;
+		isDisabled=false;
 		Plane.SetActive(true);
 
 	}
 
 	void OnDisable()                 //Once you disable the object
 	{
-		hum=true;
+		isDisabled=true;
 		Plane.SetActive(false);
 	}
 
@@ -27,10 +27,10 @@ public class OneNABLEHELI : MonoBehaviour {
 	void Update () {
 
 
-		if (hum==true) {
+		if (isDisabled==true) {
 			Plane.SetActive(false);
 		}
-		else if (hum==false)
+		else if (isDisabled==false)
 		{
 			Plane.SetActive(true);
 		}
